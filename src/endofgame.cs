@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class endofgame : MonoBehaviour {
+
+	public void Start () {
+		
+	}
+	
+	public void Update () {
+		
+	}
+}

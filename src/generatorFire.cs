@@ -1,0 +1,29 @@
+using UnityEngine;
+
+public class generatorFire : MonoBehaviour {
+	
+	public bool onfire = false;
+	public object lightflicker;
+	
+public void Start () {
+	lightflicker = GameObject.Find("GENERATOR").GetComponent("Light");
+}
+	
+public void Update () {
+	pwni();
+}
+
+public void pwni () {
+	bool pwni1 = true;
+	
+	if (onfire == pwni1) {
+		particleSystem.enableEmission = true;
+		((Behaviour)lightflicker).enabled = true;
+	}
+	if (onfire == false) {
+		particleSystem.enableEmission = false;
+		((Behaviour)lightflicker).enabled = false;
+	}
+}
+	
+}

@@ -1,0 +1,19 @@
+using UnityEngine;
+
+public class guiinteract : MonoBehaviour {
+
+public Color color;
+public bool guion;
+
+public void Update () {
+bool guiPwnZone;
+	guiPwnZone = true;
+if (guion == guiPwnZone) {
+	guiText.enabled = true;
+	renderer.material.color = color;
+	}
+	if (guion == false) {
+	guiText.enabled = false;
+	}
+}
+}
