@@ -165,7 +165,7 @@ public class GUIText : Behaviour {
 }
 
 public class GUITexture : Behaviour {
-	public Color color = new Color { r = 1, g = 1, b = 1, a = 1 };
+	public Color color;
 }
 
 public class Renderer : Component {
@@ -202,13 +202,7 @@ public class GUIStyle {
 }
 
 public struct Rect {
-	public float x, y, width, height;
-
 	public Rect (float x, float y, float width, float height) {
-		this.x = x;
-		this.y = y;
-		this.width = width;
-		this.height = height;
 	}
 }
 
