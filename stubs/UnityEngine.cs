@@ -73,14 +73,12 @@ public class Behaviour : Component {
 
 public class MonoBehaviour : Behaviour {
 	internal bool started;
-	internal List<IEnumerator> coroutines = new List<IEnumerator>();
-	internal Dictionary<IEnumerator, float> resumeAt = new Dictionary<IEnumerator, float>();
+	internal Dictionary<IEnumerator, float> coroutines = new Dictionary<IEnumerator, float>();
 	internal List<string> invokes = new List<string>();
 	internal List<float> invokeAt = new List<float>();
 	internal List<float> invokeRepeat = new List<float>();
 
 	public void StartCoroutine (IEnumerator routine) {
-		coroutines.Add(routine);
 		Step(routine);
 	}
 
@@ -96,7 +94,7 @@ public class MonoBehaviour : Behaviour {
 			return;
 		}
 		WaitForSeconds wait = routine.Current as WaitForSeconds;
-		resumeAt[routine] = wait == null ? Time.time : Time.time + wait.seconds;
+		coroutines[routine] = wait == null ? Time.time : Time.time + wait.seconds;
 	}
 
 	internal void Send (string methodName) {
@@ -138,8 +136,8 @@ public static class Engine {
 					b.Send(b.invokes[i]);
 				}
 			}
-			foreach (IEnumerator routine in b.coroutines.ToArray()) {
-				if (!b.destroyed && b.resumeAt[routine] < Time.time) b.Step(routine);
+			foreach (IEnumerator routine in new List<IEnumerator>(b.coroutines.Keys)) {
+				if (!b.destroyed && b.coroutines[routine] < Time.time) b.Step(routine);
 			}
 		}
 		GUI.labels.Clear();
