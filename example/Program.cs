@@ -62,9 +62,10 @@ hint.color = new Color { r = 1, g = 0.8f, b = 0, a = 1 };
 
 Run(1);
 grab.OnTriggerEnter(playerCollider);
+Engine.Trigger("OnTriggerEnter", noiseZone, playerCollider);
 Run(1);
 Input.keyDown = "e";
-noise.StartCoroutine(noise.OnTriggerEnter(playerCollider));
+Engine.Trigger("OnTriggerStay", noiseZone, playerCollider);
 Run(2);
 Console.WriteLine("flashlight on: " + flashlightLight.enabled);
 while (flashlightLight.enabled) Run(0.1f);

@@ -7,7 +7,7 @@ public GameObject thisobject;
 public bool setTime = true;
 public float time1 = 1.2f;
 
- public IEnumerator OnTriggerEnter(Collider other) {
+ public IEnumerator OnTriggerStay(Collider other) {
 	 bool f;
 	 f = true;
 	if (other.gameObject.tag == "Player" && this.enabled == f && Input.GetKeyDown("e")) {

@@ -97,10 +97,10 @@ public class MonoBehaviour : Behaviour {
 		coroutines[routine] = wait == null ? Time.time : Time.time + wait.seconds;
 	}
 
-	internal void Send (string methodName) {
-		System.Reflection.MethodInfo m = GetType().GetMethod(methodName, Type.EmptyTypes);
+	internal void Send (string methodName, params object[] args) {
+		System.Reflection.MethodInfo m = GetType().GetMethod(methodName, Type.GetTypeArray(args));
 		if (m == null) return;
-		IEnumerator routine = m.Invoke(this, null) as IEnumerator;
+		IEnumerator routine = m.Invoke(this, args) as IEnumerator;
 		if (routine != null) StartCoroutine(routine);
 	}
 }
@@ -115,6 +115,13 @@ public static class Engine {
 			}
 		}
 		return list;
+	}
+
+	public static void Trigger (string message, GameObject trigger, Collider other) {
+		foreach (Component c in trigger.components.ToArray()) {
+			MonoBehaviour b = c as MonoBehaviour;
+			if (b != null && !b.destroyed) b.Send(message, other);
+		}
 	}
 
 	public static void Frame (float deltaTime) {

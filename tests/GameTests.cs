@@ -179,15 +179,20 @@ public class GameTests {
 	}
 
 	[Fact]
-	public void PickupNoisePlaysAndRemovesItsObject () {
+	public void PickupNoisePlaysWhenEIsPressedInsideAndRemovesItsObject () {
 		GameObject player = new GameObject("Player");
 		player.tag = "Player";
 		GameObject zone = new GameObject("pickup noise");
 		zone.AddComponent<AudioSource>();
 		flashlightpickupnoise noise = zone.AddComponent<flashlightpickupnoise>();
 		noise.Sound = new AudioClip { name = "pickup" };
+		Collider playerCollider = player.AddComponent<Collider>();
+		Engine.Trigger("OnTriggerEnter", zone, playerCollider);
+		Run(0.1f);
+		Engine.Trigger("OnTriggerStay", zone, playerCollider);
+		Assert.Equal("", Said());
 		Input.keyDown = "e";
-		noise.StartCoroutine(noise.OnTriggerEnter(player.AddComponent<Collider>()));
+		Engine.Trigger("OnTriggerStay", zone, playerCollider);
 		Assert.Equal("sound: pickup\n", Said());
 		Run(1.1f);
 		Assert.NotNull(GameObject.Find("pickup noise"));
