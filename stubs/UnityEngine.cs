@@ -118,9 +118,8 @@ public static class Engine {
 	}
 
 	public static void Trigger (string message, GameObject trigger, Collider other) {
-		foreach (Component c in trigger.components.ToArray()) {
-			MonoBehaviour b = c as MonoBehaviour;
-			if (b != null && !b.destroyed) b.Send(message, other);
+		foreach (MonoBehaviour b in Alive()) {
+			if (b.gameObject == trigger) b.Send(message, other);
 		}
 	}
 
