@@ -9,8 +9,7 @@ public void Update(){
 }
 	
 public void pwn(){
-	bool pwn2 = true;
-	if (fallplay == pwn2) {
+	if (fallplay == true) {
 	animation.Play();
 	audio.PlayOneShot(Noise);
 	this.enabled = false;

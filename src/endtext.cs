@@ -22,9 +22,6 @@ GJAPIHelper.Trophies.ShowTrophyUnlockNotification(5202);
 }
 
 public void OnGUI () {
- bool pwn2;
- pwn2 = true;
- 
  Rect textActive = new Rect(0, 0, Screen.width,Screen.height*0.2f);
 
  Rect textActive2 = new Rect(0, 0, Screen.width,Screen.height);
@@ -156,7 +153,7 @@ if (pwn > 14) {
 	isitover = true;
 	GUI.Label (textActive5, "-welteVo (contact@studio.example)", customButton);
 }
-if (isitover == pwn2 && readytoleave == pwn2) {
+if (isitover == true && readytoleave == true) {
 	GUI.Label (textActive8, "Press Any Key To Continue", customButton);
 }
 }
@@ -166,14 +163,12 @@ public void pwnzone () {
 }
 
 public void Update () {
- bool pwn2;
- pwn2 = true;
-if (isitover == pwn2 && onlydoitonce == 0) {
+if (isitover == true && onlydoitonce == 0) {
  StartCoroutine(pwnzone100());
  onlydoitonce = 1;
 }
 
-if (readytoleave == pwn2 && isitover == pwn2 && Input.anyKey) {
+if (readytoleave == true && isitover == true && Input.anyKey) {
  Application.LoadLevel(0);
 }
 

@@ -34,8 +34,7 @@ public class fireExtinguisher : MonoBehaviour {
 	}
 	
 	public void OnTriggerStay (Collider other) {
-		bool fireenter = true;
-		if (other.gameObject.tag == "Fire1" && extinguish == fireenter && doorjam == false) {
+		if (other.gameObject.tag == "Fire1" && extinguish == true && doorjam == false) {
 		StartCoroutine(pwn());
 	}
    }

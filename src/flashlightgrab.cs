@@ -34,10 +34,7 @@ public void OnTriggerExit (Collider other) {
 }
 	
 public void Update() {
- bool e;
- e = true;	
-	
-if (ee == e && Input.GetKeyDown("e")) {
+if (ee == true && Input.GetKeyDown("e")) {
 
 	hasLight = true;
 
@@ -60,12 +57,9 @@ Destroy(gameObject);
 }
 
 public void OnGUI() {
-bool c;
-c = true;
-
 Rect textActive = new Rect(0, 0, Screen.width,Screen.height*1.75f);
 
-if (enter == c && texthelp == c) {
+if (enter == true && texthelp == true) {
 GUI.Label(textActive, "Press 'E' To Pickup FlashLight", customButton);
 } else {
 GUI.Label(textActive, "");

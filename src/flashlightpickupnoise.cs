@@ -8,9 +8,7 @@ public bool setTime = true;
 public float time1 = 1.2f;
 
  public IEnumerator OnTriggerStay(Collider other) {
-	 bool f;
-	 f = true;
-	if (other.gameObject.tag == "Player" && this.enabled == f && Input.GetKeyDown("e")) {
+	if (other.gameObject.tag == "Player" && this.enabled == true && Input.GetKeyDown("e")) {
 		audio.PlayOneShot(Sound);
 		yield return new WaitForSeconds(time1);
 		Destroy(gameObject);

@@ -14,9 +14,7 @@ public void Update () {
 }
 
 public void pwni () {
-	bool pwni1 = true;
-	
-	if (onfire == pwni1) {
+	if (onfire == true) {
 		particleSystem.enableEmission = true;
 		((Behaviour)lightflicker).enabled = true;
 	}

@@ -6,9 +6,7 @@ public Color color;
 public bool guion;
 
 public void Update () {
-bool guiPwnZone;
-	guiPwnZone = true;
-if (guion == guiPwnZone) {
+if (guion == true) {
 	guiText.enabled = true;
 	renderer.material.color = color;
 	}
