@@ -5,10 +5,10 @@ public bool fallplay;
 public AudioClip Noise;
 
 public void Update(){
-	pwn();
+	fall();
 }
 	
-public void pwn(){
+public void fall(){
 	if (fallplay == true) {
 	animation.Play();
 	audio.PlayOneShot(Noise);

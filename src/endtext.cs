@@ -11,12 +11,12 @@ public bool isitover;
 public int onlydoitonce;
 
 public void Start () {
-pwnzone();
+nextpage();
 pwn = 0;
 onlydoitonce = 0;
 isitover = false;
 readytoleave = false;
-InvokeRepeating ("pwnzone", 11.7f, 5);
+InvokeRepeating ("nextpage", 11.7f, 5);
 GJAPI.Trophies.Add(5202);
 GJAPIHelper.Trophies.ShowTrophyUnlockNotification(5202);
 }
@@ -158,13 +158,13 @@ if (isitover == true && readytoleave == true) {
 }
 }
 
-public void pwnzone () {
+public void nextpage () {
  pwn++;
 }
 
 public void Update () {
 if (isitover == true && onlydoitonce == 0) {
- StartCoroutine(pwnzone100());
+ StartCoroutine(waittoleave());
  onlydoitonce = 1;
 }
 
@@ -174,7 +174,7 @@ if (readytoleave == true && isitover == true && Input.anyKey) {
 
 }
 
-public IEnumerator pwnzone100 () {
+public IEnumerator waittoleave () {
    yield return new WaitForSeconds (5.5f);
    readytoleave = true;
 }

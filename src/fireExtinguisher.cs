@@ -35,10 +35,10 @@ public class fireExtinguisher : MonoBehaviour {
 	
 	public void OnTriggerStay (Collider other) {
 		if (other.gameObject.tag == "Fire1" && extinguish == true && doorjam == false) {
-		StartCoroutine(pwn());
+		StartCoroutine(putoutfire());
 	}
    }
-	public IEnumerator pwn() {
+	public IEnumerator putoutfire() {
 		yield return new WaitForSeconds(1);
 		FireScript.GetComponent<generatorFire>().onfire = false;
 		powerswitch = true;

@@ -42,7 +42,7 @@ if (ee == true && Input.GetKeyDown("e")) {
 
 	Destroy (worldModel);
 	
-	StartCoroutine(PwnZone());
+	StartCoroutine(RemovePickup());
 	
 	texthelp = false;
 	
@@ -51,7 +51,7 @@ if (ee == true && Input.GetKeyDown("e")) {
 	
 }
 
-public IEnumerator PwnZone () {
+public IEnumerator RemovePickup () {
 yield return new WaitForSeconds(0.4f);
 Destroy(gameObject);
 }

@@ -10,10 +10,10 @@ public void Start () {
 }
 	
 public void Update () {
-	pwni();
+	updatefire();
 }
 
-public void pwni () {
+public void updatefire () {
 	if (onfire == true) {
 		particleSystem.enableEmission = true;
 		((Behaviour)lightflicker).enabled = true;
